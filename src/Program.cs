@@ -15,10 +15,10 @@ static class Program
 	[STAThread]
 	static void Main()
 	{
-        AppLauncher.Run();
-
         StateInitializer.Initialize();
 
         LanguageSupport.Initialize();
+
+        AppLauncher.Run();
 	}
 }

@@ -15,7 +15,8 @@ namespace MISATIA
          /// Values 0 to 5 are used directly as combo box indices in ConfigDlg, so they must match
          /// the item order.
          /// </summary>
-         NONE = 0, ONE = 1, TWO = 2, THREE = 3, FOUR = 4, FIVE = 5 
+         NONE = 0, ONE = 1, TWO = 2, THREE = 3, FOUR = 4, FIVE = 5,
+         Two = TWO, Three = THREE
     }
     //*****************************************************************
     public enum GlobalDeviceCommands
@@ -39,7 +40,8 @@ namespace MISATIA
     //*****************************************************************
     public enum GlobalEvaluationLength
     {
-        LEN_1 = 0, LEN_2 = 1, LEN_3 = 2, LEN_4 = 3, LEN_5 = 4 
+        LEN_1 = 0, LEN_2 = 1, LEN_3 = 2, LEN_4 = 3, LEN_5 = 4,
+        _08 = 5, _25 = 6, _8 = 7
     }
     //*****************************************************************
     public enum GlobalGraphicMode
@@ -49,7 +51,7 @@ namespace MISATIA
     //*****************************************************************
     public enum GlobalLevel
     {
-        MINUS_EINS = 0, MINUS_ZWEI = 1 
+        MINUS_EINS = 0, MINUS_ZWEI = 1, micron = 2
     }
     //*****************************************************************
     public enum GlobalLimitModus
@@ -67,12 +69,14 @@ namespace MISATIA
         RP = 5, RV = 6, RC = 7, RSK = 8, RMAX = 9, 
         RYJIS = 10, RZJIS = 11, RPASME = 12, RPMASME = 13, RVASME = 14, 
         R3Z = 15, R3ZMAX = 16, RZ1MAX = 17, RKU = 18, RDQ = 19, 
-        RMRC = 20, RDC = 21, RMR = 22 
+        RMRC = 20, RDC = 21, RMR = 22,
+        DIN_3 = 23, DIN_34 = 24, DIN_345 = 25, JIS = 26, ASME = 27
     }
     //*****************************************************************
     public enum GlobalSamplingLength
     {
-        LEN_025 = 0, LEN_080 = 1, LEN_250 = 2             
+        LEN_025 = 0, LEN_080 = 1, LEN_250 = 2,
+        _25 = LEN_025, _8 = LEN_080, _08 = 3, _08_5 = 4
     }
     //*****************************************************************
     public enum GlobalSamplingRate
@@ -82,7 +86,8 @@ namespace MISATIA
         /// </summary>
         SRATE_6 = 6, SRATE_12 = 12, SRATE_25 = 25, SRATE_50 = 50,
         SRATE_100 = 100, SRATE_200 = 200,SRATE_400 = 400, 
-        SRATE_800 = 800,SRATE_1600 = 1600  
+        SRATE_800 = 800,SRATE_1600 = 1600,
+        _333 = 333, _500 = 500, _1000 = 1000
     }
     //*****************************************************************
     public enum GlobalSystemOfUnits
@@ -90,7 +95,8 @@ namespace MISATIA
         /// <summary>
         /// ConfigDlg maps METRIC to combo index 0 and any other value to index 1.
         /// </summary>
-        METRIC = 0, IMPERIAL = 1 
+        METRIC = 0, IMPERIAL = 1,
+        DIN = METRIC, EN = IMPERIAL, Unit_ANSI = IMPERIAL, JIS = 2, ASME = 3
     }
     //*****************************************************************
     public enum GlobalTimeResolution

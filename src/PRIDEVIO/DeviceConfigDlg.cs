@@ -41,7 +41,11 @@ namespace PRIDEVIO {
         }
 
         // OK
-        
+        private void btnOK_Click(object sender, System.EventArgs e)
+        {
+            this.take();
+        }
+
         public override void take ()
         {
             // Close raises the form's closing events.

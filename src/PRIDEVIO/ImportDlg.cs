@@ -40,7 +40,29 @@ namespace PRIDEVIO {
         /// </summary>
         private void ImportDlg_Load(object o, System.EventArgs s)
         {
-            this.currentState("Step 0");
+            try
+            {
+                this.currentState("Step 0");
+            }
+            catch (Exception)
+            {
+                // No tester answered on the port, or the port could not be opened.
+                this.currentState("fehler");
+            }
+        }
+
+        private void btnStart_Click(object o, System.EventArgs s)
+        {
+            this.fxdData();
+            this.currentState("start");
+            StartImportEvent?.Invoke(this, EventArgs.Empty);
+            this.currentState("stop");
+        }
+
+        private void btnStop_Click(object o, System.EventArgs s)
+        {
+            this.currentState("stop");
+            StopImportEvent?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -323,7 +345,7 @@ namespace PRIDEVIO {
 
                     break;
                 case "stop":
-                    // Re-enables the range inputs and shows Close again. Stop is hidden.
+                    // Re-enables the range inputs and Close. Stop is hidden.
                     this.lblTitle.Visible = true;
                     this.User_Message.ForeColor = MITEZA_GLOBALS.GlobalColor.BLU_BLACK;
                     this.User_Message.Visible = false;
@@ -332,6 +354,7 @@ namespace PRIDEVIO {
                     this.txtEnd.Enabled = true;
                     
                     this.btnClose.Visible = true;
+                    this.btnClose.Enabled = true;
                     this.btnStop.Visible = false;
 
                     break;
