@@ -174,7 +174,7 @@ namespace PRIDEVIO
         {
             // The resource key is "GLOB_" plus the control name, e.g. cbDelimiter gives
             // "GLOB_cbDelimiter"; other devices leave the combo unchanged.
-            if ((PCEI)dataSet == PCEI.RT2200)
+            if (dataSet is RT2200conf)
             {
                 fillComboBox(combo, MITEZA_RT2200.LanguageResources2200.conftab.ResourceManager, (string[])MITEZA_RT2200.LanguageResources2200.conftab.ResourceManager.GetObject("GLOB_" + combo.Name));
             }                
