@@ -137,12 +137,13 @@ namespace MISATIA
         public const int cStartByteConfSampling = 99;
         public const int cStartByteConfEvaluation = 100;
         /// <summary>
-        /// The filtered block starts cAnzPointsOriginal bytes later (101 + 3000 = 3101). Changing
+        /// Each point takes two bytes, so the filtered block starts 2 * cAnzPointsOriginal bytes
+        /// later (101 + 6000 = 6101) and ends 2 * cAnzPointsFiltered bytes after that. Changing
         /// any count means moving every later offset.
         /// </summary>
         public const int cStartBytePointsOriginal = 101;
         public const int cAnzPointsOriginal = 3000;
-        public const int cStartBytePointsFiltered = 3101;
+        public const int cStartBytePointsFiltered = 6101;
         public const int cAnzPointsFiltered = 2500;
         public const int cTotalImportBytes = 11103;
 
