@@ -1,6 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Xunit;
+
+// The forms share one message loop and the program's static state.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace PRIDEVIO.Tests
 {
