@@ -80,6 +80,7 @@ namespace PRIDEVIO
             this.cBoxTransmissionType.Location = new System.Drawing.Point(400, 43);
             this.cBoxTransmissionType.Name = "cBoxTransmissionType";
             this.cBoxTransmissionType.Size = new System.Drawing.Size(60, 21);
+            this.cBoxTransmissionType.Visible = false;
             // 
             // prevComPort
             // 
@@ -145,6 +146,7 @@ namespace PRIDEVIO
             this.btnBack.Location = new System.Drawing.Point(12, 178);
             this.btnBack.Name = "btnBack";
             this.btnBack.Size = new System.Drawing.Size(75, 23);
+            this.btnBack.Visible = false;
             this.btnBack.Text = "Back";
             // 
             // btnNext
@@ -167,6 +169,7 @@ namespace PRIDEVIO
             this.btnStop.Location = new System.Drawing.Point(231, 178);
             this.btnStop.Name = "btnStop";
             this.btnStop.Size = new System.Drawing.Size(75, 23);
+            this.btnStop.Visible = false;
             this.btnStop.Text = "Stop";
             this.btnStop.Click += new System.EventHandler(this.btnStop_Click);
             // 
