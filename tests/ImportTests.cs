@@ -49,13 +49,16 @@ namespace PRIDEVIO.Tests
         {
             string range = null;
             bool closeEnabled = false;
+            bool startShown = false;
             string[] lines = Import(1, 10, dlg =>
             {
                 range = dlg.lblAbtastRange.Text;
                 closeEnabled = dlg.btnClose.Enabled;
+                startShown = dlg.btnStart.Visible;
             });
             Assert.Equal("Min and Max,B", range);
             Assert.True(closeEnabled);
+            Assert.True(startShown);
             Assert.Equal(new[]
             {
                 "SN000001   DIN-3/4   Ra 1.6 µm   Rz 6.1 µm",

@@ -3,6 +3,7 @@ using System.Threading;
 using Initialization;
 using Localization;
 using MISATIA;
+using MITEZA_GLOBALS_001;
 using Xunit;
 
 namespace PRIDEVIO.Tests
@@ -30,6 +31,8 @@ namespace PRIDEVIO.Tests
                 dlg.cbUnits.SelectedIndex = 1;
                 decOut = dlg.cbDecOut.Text;
                 dlg.cbTimeFormat.SelectedIndex = 1;
+                dlg.DateFmt = GlobalDateFormat.yyyy_MM_dd;
+                dlg.Delimiter = GlobalDelimiter.Tab;
                 dlg.txtComPort.Text = "/dev/pts/9";
                 dlg.btnOK.PerformClick();
             });
@@ -37,6 +40,8 @@ namespace PRIDEVIO.Tests
             Assert.Equal("Decimal output in inch", decOut);
             Assert.Equal(GlobalSystemOfUnits.IMPERIAL, StateInitializer.Settings.UnitSystem);
             Assert.Equal("hh_mm_ss_tt", StateInitializer.Settings.TimeFormat);
+            Assert.Equal("yyyy_MM_dd", StateInitializer.Settings.DateFormat);
+            Assert.Equal("Tab", StateInitializer.Settings.Delimiter);
             Assert.Equal("/dev/pts/9", StateInitializer.Settings.ComPort);
             Assert.Equal("SN000001   DIN-3/4   Ra 62.99 µin   Rz 240.16 µin", main.lstMeasures.Items[0]);
 

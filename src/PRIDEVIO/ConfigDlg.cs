@@ -101,13 +101,13 @@ namespace PRIDEVIO
         {
             // Throws if nothing is selected or the shown text is not a member name of the enum.
             get { return (GlobalDateFormat)(Enum.Parse(typeof(GlobalDateFormat), (string)cbDateFormat.SelectedItem)); }
-            set { cbDateFormat.SelectedItem = value; }
+            set { cbDateFormat.SelectedItem = value.ToString(); }
         }
 
         public GlobalTimeFormat TimeFmt
         {
             get { return (GlobalTimeFormat)(Enum.Parse(typeof(GlobalTimeFormat), (string)cbTimeFormat.SelectedItem)); }
-            set { cbTimeFormat.SelectedItem = value; }
+            set { cbTimeFormat.SelectedItem = value.ToString(); }
         }
 
         public GlobalDecPlaces DecimalPlaces
@@ -167,7 +167,7 @@ namespace PRIDEVIO
         public GlobalDelimiter Delimiter
         {
             get { return (GlobalDelimiter)(Enum.Parse(typeof(GlobalDelimiter), (string)cbDelimiter.SelectedItem)); }
-            set { cbDelimiter.SelectedItem = value; }
+            set { cbDelimiter.SelectedItem = value.ToString(); }
         }
 
         private void fillComboBox(ComboBox combo)

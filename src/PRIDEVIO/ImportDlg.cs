@@ -345,7 +345,7 @@ namespace PRIDEVIO {
 
                     break;
                 case "stop":
-                    // Re-enables the range inputs and Close. Stop is hidden.
+                    // Re-enables the range inputs and Close, and shows Start again. Stop is hidden.
                     this.lblTitle.Visible = true;
                     this.User_Message.ForeColor = MITEZA_GLOBALS.GlobalColor.BLU_BLACK;
                     this.User_Message.Visible = false;
@@ -355,6 +355,7 @@ namespace PRIDEVIO {
                     
                     this.btnClose.Visible = true;
                     this.btnClose.Enabled = true;
+                    this.btnStart.Visible = true;
                     this.btnStop.Visible = false;
 
                     break;
