@@ -29,11 +29,11 @@ namespace PRIDEVIO
         private double _R3z;
         private double _R3zMax;
         private double _Rz1max;
-        private double _RENku;
-        private double _RENdq;
-        private double _RENmrc;
-        private double _RENdc;
-        private double _RENmr;
+        private double _rku;
+        private double _rdq;
+        private double _rmrc;
+        private double _rdc;
+        private double _rmr;
         private string _SerialNumber;
         private GlobalSamplingLength _SamplingLength;
         private GlobalParameter _OrderParameter;
@@ -71,11 +71,11 @@ namespace PRIDEVIO
         public double R3z { get => _R3z; set => _R3z = value; }
         public double R3zmax { get => _R3zMax; set => _R3zMax = value; }
         public double Rz1max { get => _Rz1max; set => _Rz1max = value; }
-        public double Rku { get => _RENku; set => _RENku = value; }
-        public double Rdq { get => _RENdq; set => _RENdq = value; }
-        public double Rmrc { get => _RENmrc; set => _RENmrc = value; }
-        public double Rdc { get => _RENdc; set => _RENdc = value; }
-        public double Rmr { get => _RENmr; set => _RENmr = value; }
+        public double Rku { get => _rku; set => _rku = value; }
+        public double Rdq { get => _rdq; set => _rdq = value; }
+        public double Rmrc { get => _rmrc; set => _rmrc = value; }
+        public double Rdc { get => _rdc; set => _rdc = value; }
+        public double Rmr { get => _rmr; set => _rmr = value; }
         public string SerialNumber { get => _SerialNumber; set => _SerialNumber = value; }
         public GlobalSamplingLength SamplingLength { get => _SamplingLength; set => _SamplingLength = value; }
         public GlobalParameter OrderParameter { get => _OrderParameter; set => _OrderParameter = value; }
