@@ -38,7 +38,7 @@ namespace PRIDEVIO {
         /// Entering "Step 0" on Load lays out every control before the dialog is first shown. The
         /// parameter import and save in that case therefore run each time the dialog is loaded.
         /// </summary>
-        private void ImportDlg_Load(object o, System.EventArgs s)
+        private void ImportDlg_Load(object sender, EventArgs e)
         {
             try
             {
@@ -51,15 +51,15 @@ namespace PRIDEVIO {
             }
         }
 
-        private void btnStart_Click(object o, System.EventArgs s)
+        private void btnStart_Click(object sender, EventArgs e)
         {
-            this.fxdData();
+            this.normalizeRange();
             this.currentState("start");
             StartImportEvent?.Invoke(this, EventArgs.Empty);
             this.currentState("stop");
         }
 
-        private void btnStop_Click(object o, System.EventArgs s)
+        private void btnStop_Click(object sender, EventArgs e)
         {
             this.currentState("stop");
             StopImportEvent?.Invoke(this, EventArgs.Empty);
@@ -80,8 +80,8 @@ namespace PRIDEVIO {
                     this.Height = 250;
                     this.MinValue = 1;
                     this.MaxValue = 1024;
-                    // The initial sample range is 1 to 10. fxdData later normalises whatever the
-                    // user enters.
+                    // The initial sample range is 1 to 10. normalizeRange later normalises whatever
+                    // the user enters.
                     this.txtStart.Value = 1;
                     this.txtEnd.Value = 10;
                     
@@ -401,8 +401,8 @@ namespace PRIDEVIO {
                     this.lblStep3.Visible = true;
                     this.lblStep4.Visible = true;
                     
-                    // Greys all step labels and makes lblStep1 black. No font change is applied.
-                    this.useUnderLine(this.lblStep1);
+                    // Greys all step labels and makes lblStep1 black.
+                    this.highlightStep(this.lblStep1);
 
                     // Load Picture
                     this.picBar.Visible = true;
@@ -423,7 +423,7 @@ namespace PRIDEVIO {
                     this.lblStep3.Text = "3. Step: Reading the data from the devices";
                     this.lblStep4.Text = "4. Step: Transfer of the data in the software";
 
-                    this.useUnderLine(this.lblStep2);
+                    this.highlightStep(this.lblStep2);
 
                     // Stop is shown but disabled during step 2.
                     this.btnStop.Visible = true;
@@ -450,7 +450,7 @@ namespace PRIDEVIO {
                     this.lblStep3.Text = "Step 3: Reading the data from the devices";
                     this.lblStep4.Text = "4. Step: Transfer of the data in the software";
 
-                    this.useUnderLine(this.lblStep3);
+                    this.highlightStep(this.lblStep3);
 
                     // Load Picture
                     this.picBar.Visible = true;
@@ -487,7 +487,7 @@ namespace PRIDEVIO {
         /// so a value substituted for 0 or -1 still passes through the size limit. Negative values
         /// other than -1 are left as they are.
         /// </summary>
-        private void fxdData()
+        private void normalizeRange()
         {
             // Start
             if ((this.txtStart.Value == 0))
@@ -539,7 +539,7 @@ namespace PRIDEVIO {
             this.Close();
         }
 
-        private void btnClose_Click(object o, System.EventArgs s)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             // Close raises FormClosing, which calls ClosingDlg again. ClosingDlg therefore runs
             // twice on this path and must tolerate a repeated call.
@@ -548,7 +548,7 @@ namespace PRIDEVIO {
         }
         
       
-        private void ImportDlg_FormClosing(object o, System.Windows.Forms.FormClosingEventArgs s)
+        private void ImportDlg_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Covers every way the form closes, including the title bar and take(), so ClosingDlg
             // runs once per close request.
@@ -568,7 +568,7 @@ namespace PRIDEVIO {
         }
        
         /// <summary>
-        /// Shared reset used by the step cases and useUnderLine. All four step labels go back to
+        /// Shared reset used by the step cases and highlightStep. All four step labels go back to
         /// light grey.
         /// </summary>
         private void disableAllSteps()
@@ -580,10 +580,9 @@ namespace PRIDEVIO {
         }
 
         /// <summary>
-        /// Despite the name, this only recolours. Every step label is greyed out and the given
-        /// label is made black.
+        /// Every step label is greyed out and the given label is made black.
         /// </summary>
-        private void useUnderLine(Label l)
+        private void highlightStep(Label l)
         {
             this.disableAllSteps();
 
