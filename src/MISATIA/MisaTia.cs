@@ -179,7 +179,7 @@ namespace MISATIA
                     break;
             }
 
-            return (Math.Round(dVal, decPlaces)).ToString() + strAfterVal;
+            return Math.Round(dVal, decPlaces).ToString() + strAfterVal;
         }
 
         /// <summary>

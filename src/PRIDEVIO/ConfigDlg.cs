@@ -49,7 +49,6 @@ namespace PRIDEVIO
 
         public override string getLocalResourceString(string s, string sLocation)
         {
-            sLocation = ""; // um Warning zu vermeiden
             // GetObject returns null for an unknown key; a non-string resource makes the cast
             // throw.
             return (string)MITEZA_RT2200.LanguageResources2200.conftab.ResourceManager.GetObject(s);
@@ -100,13 +99,13 @@ namespace PRIDEVIO
         public GlobalDateFormat DateFmt
         {
             // Throws if nothing is selected or the shown text is not a member name of the enum.
-            get { return (GlobalDateFormat)(Enum.Parse(typeof(GlobalDateFormat), (string)cbDateFormat.SelectedItem)); }
+            get { return (GlobalDateFormat)Enum.Parse(typeof(GlobalDateFormat), (string)cbDateFormat.SelectedItem); }
             set { cbDateFormat.SelectedItem = value.ToString(); }
         }
 
         public GlobalTimeFormat TimeFmt
         {
-            get { return (GlobalTimeFormat)(Enum.Parse(typeof(GlobalTimeFormat), (string)cbTimeFormat.SelectedItem)); }
+            get { return (GlobalTimeFormat)Enum.Parse(typeof(GlobalTimeFormat), (string)cbTimeFormat.SelectedItem); }
             set { cbTimeFormat.SelectedItem = value.ToString(); }
         }
 
@@ -166,7 +165,7 @@ namespace PRIDEVIO
 
         public GlobalDelimiter Delimiter
         {
-            get { return (GlobalDelimiter)(Enum.Parse(typeof(GlobalDelimiter), (string)cbDelimiter.SelectedItem)); }
+            get { return (GlobalDelimiter)Enum.Parse(typeof(GlobalDelimiter), (string)cbDelimiter.SelectedItem); }
             set { cbDelimiter.SelectedItem = value.ToString(); }
         }
 

@@ -33,7 +33,7 @@ namespace PRIDEVIO {
         {
             // Without a resource set, the key itself is returned as the display text. sLocation
             // has no effect on the lookup.
-            if ((globalResources == null))
+            if (globalResources == null)
             {
                 return s;
             }
@@ -56,9 +56,9 @@ namespace PRIDEVIO {
         {
             // This is the standard dispose pattern. Designer components are freed only on an
             // explicit Dispose, not when called from a finalizer.
-            if ((disposing == true))
+            if (disposing)
             {
-                if ((components != null))
+                if (components != null)
                 {
                     components.Dispose();
                 }

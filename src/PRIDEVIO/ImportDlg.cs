@@ -475,7 +475,7 @@ namespace PRIDEVIO {
  
         public override string getLocalResourceString (string s, string sLocation)
         {
-            if ((globalResources == null))
+            if (globalResources == null)
             {
                 return s;
             }
@@ -490,41 +490,41 @@ namespace PRIDEVIO {
         private void normalizeRange()
         {
             // Start
-            if ((this.txtStart.Value == 0))
+            if (this.txtStart.Value == 0)
             {
                 this.txtStart.Value = 1;
             }
-            if ((this.txtStart.Value == -1))
+            if (this.txtStart.Value == -1)
             {
                 // -1 for the start means "use MemoryBlockOffset".
                 this.txtStart.Value = this.Parameter.MemoryBlockOffset;
             }
-            if ((this.txtStart.Value > this.Parameter.MemorySizeInSamples))
+            if (this.txtStart.Value > this.Parameter.MemorySizeInSamples)
             {
                 // Example: with MemorySizeInSamples 1024 and MemoryBlockOffset 24, a start of 2000
                 // becomes 1000.
-                this.txtStart.Value = (this.Parameter.MemorySizeInSamples - this.Parameter.MemoryBlockOffset);
+                this.txtStart.Value = this.Parameter.MemorySizeInSamples - this.Parameter.MemoryBlockOffset;
             }
             // Ende
-            if ((this.txtEnd.Value == 0))
+            if (this.txtEnd.Value == 0)
             {
                 // An end of 0 becomes 2, so the default range covers at least two samples.
                 this.txtEnd.Value = 2;
             }
-            if ((this.txtEnd.Value == -1))
+            if (this.txtEnd.Value == -1)
             {
                 // -1 for the end means "use MemoryBlockSize".
                 this.txtEnd.Value = this.Parameter.MemoryBlockSize;
             }
-            if ((this.txtEnd.Value > this.Parameter.MemorySizeInSamples))
+            if (this.txtEnd.Value > this.Parameter.MemorySizeInSamples)
             {
                 // The same limit as the start applies: size minus offset. For example, 1024 minus
                 // 24 gives 1000.
-                this.txtEnd.Value = (this.Parameter.MemorySizeInSamples - this.Parameter.MemoryBlockOffset);
+                this.txtEnd.Value = this.Parameter.MemorySizeInSamples - this.Parameter.MemoryBlockOffset;
             }
 
             // Stat muss immer klein sein
-            if ((this.txtStart.Value > this.txtEnd.Value))
+            if (this.txtStart.Value > this.txtEnd.Value)
             {
                 //Tauschen
                 decimal tm = this.txtStart.Value;
@@ -557,9 +557,9 @@ namespace PRIDEVIO {
 
         protected override void Dispose (bool disposing)
         {
-            if ((disposing == true))
+            if (disposing)
             {
-                if ((components != null))
+                if (components != null)
                 {
                     components.Dispose();
                 }
