@@ -9,7 +9,7 @@ namespace PRIDEVIO {
 
     public partial class DeviceConfigDlg : MITEZA_Dialog
     {
-        public MISATIA.GlobalParameter Parameter {
+        public new MISATIA.GlobalParameter Parameter {
             // Casts the base dialog's sharedParameter to the RT2200 parameter type. If it holds
             // any other type, the getter throws InvalidCastException.
             get { return (MISATIA.GlobalParameter)sharedParameter; }
